@@ -41,7 +41,6 @@ public static class Program
 
     public static string Type(string line)
     {
-        var handler = script.GetType().GetMethod(line, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
         if (line == "Escape")
         {
             Input.Press(KeyCode.Escape);
@@ -50,7 +49,7 @@ public static class Program
         {
             FirebaseMessaging.Deliver(line.Substring(8));
         }
-        else if (handler != null && handler.GetParameters().Length == 0)
+        else if (script.GetType().GetMethod(line, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) is MethodInfo handler && handler.GetParameters().Length == 0)
         {
             handler.Invoke(script, null);
         }

@@ -159,27 +159,23 @@ namespace UnityEngine
     {
         const string FileName = "playerprefs.txt";
 
-        static Dictionary<string, string> Read()
-        {
-            return File.Exists(FileName)
-                ? File.ReadLines(FileName).Where(line => line.Contains('=')).Select(line => line.Split('=', 2)).ToDictionary(pair => pair[0].Trim(), pair => pair[1].Trim())
-                : new Dictionary<string, string>();
-        }
+        static readonly Dictionary<string, string> prefs = File.Exists(FileName)
+            ? File.ReadLines(FileName).Where(line => line.Contains('=')).Select(line => line.Split('=', 2)).ToDictionary(pair => pair[0].Trim(), pair => pair[1].Trim())
+            : new Dictionary<string, string>();
 
-        static void Write(Dictionary<string, string> prefs)
+        static void Save()
         {
             File.WriteAllLines(FileName, prefs.Select(pair => pair.Key + "=" + pair.Value));
         }
 
-        public static string GetString(string key, string defaultValue = "") => Read().GetValueOrDefault(key, defaultValue);
+        public static string GetString(string key, string defaultValue = "") => prefs.GetValueOrDefault(key, defaultValue);
 
         public static int GetInt(string key, int defaultValue = 0) => int.TryParse(GetString(key), out var value) ? value : defaultValue;
 
         public static void SetString(string key, string value)
         {
-            var prefs = Read();
             prefs[key] = value;
-            Write(prefs);
+            Save();
         }
 
         public static void SetInt(string key, int value)
@@ -189,7 +185,8 @@ namespace UnityEngine
 
         public static void DeleteAll()
         {
-            Write(new Dictionary<string, string>());
+            prefs.Clear();
+            Save();
         }
     }
 
