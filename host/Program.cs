@@ -14,7 +14,7 @@ public static class Program
     public static bool quit;
     static Text highScore, playerName;
     static AudioSource music;
-    static GameObject musicOn, musicOff;
+    static GameObject musicOn;
 
     static Program()
     {
@@ -78,7 +78,7 @@ public static class Program
         Fill("PlayerName", playerName = new Text());
         Fill("audioSource", music = new AudioSource());
         Fill("MusicOnButton", musicOn = new GameObject());
-        Fill("MusicOffButton", musicOff = new GameObject());
+        Fill("MusicOffButton", new GameObject());
     }
 
     static void Fill(string field, object value)
