@@ -62,6 +62,11 @@ public class MenuControler : MonoBehaviour
         FirebaseMessaging.TokenReceived += OnTokenReceived;
         FirebaseMessaging.MessageReceived += OnMessageReceived;
     }
+    private void OnDestroy()
+    {
+        FirebaseMessaging.TokenReceived -= OnTokenReceived;
+        FirebaseMessaging.MessageReceived -= OnMessageReceived;
+    }
     void Start()
     {
 
@@ -141,7 +146,7 @@ public class MenuControler : MonoBehaviour
             });
         }
 
-        else if (GameControler.instance.getHighScore() >= 250)
+        else if (GameControler.instance.getHighScore() >= 200)
         {
 
             Social.ReportProgress("YOUR_ACHIEVEMENT_ID_HIGHEST_IQ", 100.0f, (bool success) =>
@@ -188,7 +193,7 @@ public class MenuControler : MonoBehaviour
             yield return new WaitForEndOfFrame();
         }
     }
-    void FixedUpdate()
+    void Update()
     {
         if (GameControler.instance.getMusicStatus() == "ON")
         {

@@ -40,27 +40,32 @@ public class PuseControler : MonoBehaviour
     public void MoveToLevel_3()
     {
 
+        Time.timeScale = 1;
         SceneManager.LoadScene("3");
     }
 
     public void MoveToLevel_4()
     {
 
+        Time.timeScale = 1;
         SceneManager.LoadScene("4");
     }
     public void MoveToLevel_5()
     {
+        Time.timeScale = 1;
         SceneManager.LoadScene("5");
     }
 
 
     public void MoveToLevel_6()
     {
+        Time.timeScale = 1;
         SceneManager.LoadScene("6");
     }
     public void MoveToLevel_7()
     {
 
+        Time.timeScale = 1;
         SceneManager.LoadScene("7");
     }
 

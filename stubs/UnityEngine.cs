@@ -265,6 +265,7 @@ namespace UnityEngine.SceneManagement
                 scenes.Add(sceneName);
             }
             active = new Scene { name = sceneName, buildIndex = scenes.IndexOf(sceneName) };
+            MonoBehaviour.live.ForEach(script => script.Send("OnDestroy"));
             MonoBehaviour.live.Clear();
             Time.sinceLevelLoad.Restart();
             sceneLoaded?.Invoke(active);

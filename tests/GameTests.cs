@@ -32,8 +32,7 @@ public class GameTests
     [InlineData(30, "YOUR_ACHIEVEMENT_ID_GALILEO_GALILEI")]
     [InlineData(80, "YOUR_ACHIEVEMENT_ID_STEPHEN_HAWKING")]
     [InlineData(150, "YOUR_ACHIEVEMENT_ID_ALBERT_EINSTEIN")]
-    [InlineData(250, "YOUR_ACHIEVEMENT_ID_HIGHEST_IQ")]
-    [InlineData(200, "")]
+    [InlineData(200, "YOUR_ACHIEVEMENT_ID_HIGHEST_IQ")]
     public void OpeningUnlocksTheAchievementOfTheScoreBand(int best, string achievement)
     {
         Environment.SetEnvironmentVariable("PLAY_GAMES_PLAYER", "Player" + best);
@@ -108,10 +107,7 @@ public class GameTests
         Program.Type(button);
         Assert.Equal(scene, SceneManager.GetActiveScene().name);
         Assert.NotSame(panel, Program.script);
-        if (scene == "MainMenu")
-        {
-            Assert.Equal(1, Time.timeScale);
-        }
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Theory]
