@@ -116,7 +116,7 @@ public class MenuControler : MonoBehaviour
         if (GameControler.instance.getHighScore() >= 12 && GameControler.instance.getHighScore() < 30)
         {
 
-            Social.ReportProgress("YOUR_ACHIEVEMENT_ID_BILL_GATES", 100.0f, (bool success) =>
+            Social.ReportProgress(GooglePlayClass.achievement_bill_gatess_iq_level, 100.0f, (bool success) =>
             {
             });
         }
@@ -125,7 +125,7 @@ public class MenuControler : MonoBehaviour
         else if (GameControler.instance.getHighScore() >= 14 && GameControler.instance.getHighScore() < 80)
         {
 
-            Social.ReportProgress("YOUR_ACHIEVEMENT_ID_GALILEO_GALILEI", 100.0f, (bool success) =>
+            Social.ReportProgress(GooglePlayClass.achievement_galileo_galileis_iq_level, 100.0f, (bool success) =>
             {
             });
         }
@@ -133,7 +133,7 @@ public class MenuControler : MonoBehaviour
         else if (GameControler.instance.getHighScore() >= 16 && GameControler.instance.getHighScore() < 150)
         {
 
-            Social.ReportProgress("YOUR_ACHIEVEMENT_ID_STEPHEN_HAWKING", 100.0f, (bool success) =>
+            Social.ReportProgress(GooglePlayClass.achievement_stephen_hawkings_iq_level, 100.0f, (bool success) =>
             {
             });
         }
@@ -141,7 +141,7 @@ public class MenuControler : MonoBehaviour
         else if (GameControler.instance.getHighScore() >= 18 && GameControler.instance.getHighScore() < 200)
         {
 
-            Social.ReportProgress("YOUR_ACHIEVEMENT_ID_ALBERT_EINSTEIN", 100.0f, (bool success) =>
+            Social.ReportProgress(GooglePlayClass.achievement_albert_einsteins_iq_level, 100.0f, (bool success) =>
             {
             });
         }
@@ -149,7 +149,7 @@ public class MenuControler : MonoBehaviour
         else if (GameControler.instance.getHighScore() >= 200)
         {
 
-            Social.ReportProgress("YOUR_ACHIEVEMENT_ID_HIGHEST_IQ", 100.0f, (bool success) =>
+            Social.ReportProgress(GooglePlayClass.achievement_the_highest_iq_level, 100.0f, (bool success) =>
             {
             });
         }
