@@ -208,7 +208,7 @@ public class MenuControler : MonoBehaviour
             MusicOffButton.SetActive(true);
             audioSource.mute = true;
         }
-        highScore.text = string.Empty + GameControler.instance.getHighScore();
+        highScore.text = GameControler.instance.getHighScore().ToString();
         if (Social.localUser.authenticated == true)
         {
             PlayerName.text = Social.localUser.userName;
